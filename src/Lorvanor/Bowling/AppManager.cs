@@ -17,6 +17,7 @@ namespace Lorvanor.Bowling
 		void Awake()
 		{
 			Debug.Log("AppManager created");
+			setupLanguage();
 		}
 
         /// <summary>

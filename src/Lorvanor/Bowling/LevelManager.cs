@@ -1,4 +1,3 @@
-using Lorvanor.PlayTracker;
 using UnityEngine;
 
 namespace Lorvanor.Bowling

@@ -1,4 +1,3 @@
-using App;
 using DarkTonic.MasterAudio;
 using UnityEngine;
 

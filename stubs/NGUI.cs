@@ -1,0 +1,102 @@
+// Stand-in for the NGUI widgets that the game's scripts use: labels and sprites hold their text
+// and colour, a toggle its value, a grid or table lays out its active children in cells, a scroll
+// view moves by its scroll amount, and Localization holds the chosen language.
+using UnityEngine;
+
+public class UIWidget : MonoBehaviour
+{
+	public Color color = new Color(1, 1, 1, 1);
+}
+
+public class UILabel : UIWidget
+{
+	public string text = "";
+}
+
+public class UISprite : UIWidget
+{
+}
+
+public class UIToggle : MonoBehaviour
+{
+	public bool value;
+}
+
+/// <summary>Lays out its active children left to right, maxPerLine to a row when set.</summary>
+public class UIGrid : MonoBehaviour
+{
+	public float cellWidth = 200f;
+	public float cellHeight = 200f;
+	public int maxPerLine;
+
+	public void Reposition()
+	{
+		int i = 0;
+		foreach (Transform child in transform)
+		{
+			if (!child.gameObject.activeSelf)
+				continue;
+			int column = maxPerLine > 0 ? i % maxPerLine : i;
+			int row = maxPerLine > 0 ? i / maxPerLine : 0;
+			child.localPosition = new Vector3(column * cellWidth, -row * cellHeight, 0);
+			i++;
+		}
+	}
+}
+
+/// <summary>Lays out its active children top to bottom, in columns when set.</summary>
+public class UITable : MonoBehaviour
+{
+	public int columns;
+	public float cellWidth = 200f;
+	public float cellHeight = 120f;
+
+	public void Reposition()
+	{
+		int i = 0;
+		foreach (Transform child in transform)
+		{
+			if (!child.gameObject.activeSelf)
+				continue;
+			int column = columns > 0 ? i % columns : 0;
+			int row = columns > 0 ? i / columns : i;
+			child.localPosition = new Vector3(column * cellWidth, -row * cellHeight, 0);
+			i++;
+		}
+	}
+}
+
+public class UIScrollView : MonoBehaviour
+{
+	public float scrollWheelFactor = 100f;
+
+	public void Scroll(float delta)
+	{
+		transform.localPosition = transform.localPosition + new Vector3(0, delta * scrollWheelFactor, 0);
+	}
+}
+
+public class UIDragScrollView : MonoBehaviour
+{
+	public UIScrollView scrollView;
+}
+
+public static class NGUITools
+{
+	/// <summary>The first T on the object or one of its parents.</summary>
+	public static T FindInParents<T>(GameObject go) where T : Component
+	{
+		for (Transform t = go.transform; t != null; t = t.parent)
+		{
+			T found = t.GetComponent<T>();
+			if (found != null)
+				return found;
+		}
+		return null;
+	}
+}
+
+public static class Localization
+{
+	public static string language { get; set; }
+}
