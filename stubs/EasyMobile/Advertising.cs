@@ -96,7 +96,7 @@ namespace EasyMobile
 
 		public static void ShowBannerAd(BannerAdPosition position)
 		{
-			if (s_removed)
+			if (s_removed || Banner == position)
 				return;
 			Banner = position;
 			Show("Banner " + position);

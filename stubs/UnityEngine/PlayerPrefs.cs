@@ -43,7 +43,7 @@ namespace UnityEngine
 			StringBuilder text = new StringBuilder();
 			foreach (KeyValuePair<string, string> pair in s_values)
 				text.Append(Escape(pair.Key)).Append('\t').Append(Escape(pair.Value)).Append('\n');
-			File.WriteAllText(FilePath, text.ToString(), Encoding.UTF8);
+			File.WriteAllText(FilePath, text.ToString(), new UTF8Encoding(false));
 		}
 
 		static string Escape(string s) { return s.Replace("\\", "\\\\").Replace("\t", "\\t").Replace("\n", "\\n"); }

@@ -76,8 +76,8 @@ namespace Lorvanor.Bowling
             public const int DefaultFreeBallStyle = 0;
 
             /// <summary>
-            /// Gold at 85 or more and silver at 70 to 84. OneLevelScript checks only these two
-            /// thresholds and gives bronze for any score from 1 to 69.
+            /// Gold at 85 or more, silver at 70 to 84 and bronze at 50 to 69; OneLevelScript shows
+            /// the blue badge below 50.
             /// </summary>
             public const int GoldMedalScore = 85;
             public const int SilverMedalScore = 70;

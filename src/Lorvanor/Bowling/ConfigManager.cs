@@ -115,8 +115,7 @@ namespace Lorvanor.Bowling {
 		/// together.
 		/// </summary>
 		void Start() {
-			// getAppURL reads only this field, which is fixed here; the AppStore property filled
-			// from remote settings does not affect which link is returned.
+			// getAppURL reads this field; a remote update replaces it with the APP_STORE value.
 			m_appStore = "GoogleStore";
 
 			MinNumberLevelPlayedToShowHelp = 2;
@@ -254,6 +253,7 @@ namespace Lorvanor.Bowling {
 
 			// The fallback "AllStore" matches none of the APP_STORE_ names.
 			AppStore = RemoteSettings.GetString ("APP_STORE", Constants.Default_APP_STORE);
+			m_appStore = AppStore;
 
 			Debug.Log ("After sync");
 			printOut ();

@@ -20,6 +20,7 @@ namespace Lorvanor.Bowling
             // The events are static, so handlers outlive this object unless OnDestroy removes
             // them. A leftover handler would touch a destroyed m_locationGroup.
             registerCommonMenu();
+            OnlineCheck.OnOnlineCheckComplete += colorKnob;
         }
 
         private void registerCommonMenu()

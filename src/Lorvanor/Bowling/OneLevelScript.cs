@@ -121,7 +121,7 @@ namespace Lorvanor.Bowling
             // Clearing every medal first leaves exactly one visible after the checks below.
             hideAllMedals();
 
-            // For example, 85 gives gold, 70 to 84 silver, 1 to 69 bronze, and 0 or below the blue
+            // For example, 85 gives gold, 70 to 84 silver, 50 to 69 bronze, and below 50 the blue
             // badge.
             if (score >= App.Constants.GoldMedalScore)
             {
@@ -129,7 +129,7 @@ namespace Lorvanor.Bowling
             }else if (score >= App.Constants.SilverMedalScore)
             {
                 silver.SetActive(true);
-            }else if(score > 0)
+            }else if(score >= App.Constants.BronzeMedalScore)
             {
                 bronze.SetActive(true);
             }

@@ -83,6 +83,8 @@ namespace Lorvanor.Bowling
             loadHighestScores();
             loadBallStyles();
             loadNumberGamePlayed();
+            m_lastLevelPlayed = PlayerPrefs.GetInt(Constants.LastLevelPlayed, 1);
+            m_lastGroupPlayed = PlayerPrefs.GetInt(Constants.LastGroupPlayed, 1);
 
             // On a first install the stored strings are absent, which LoadMusic and LoadSoundFX
             // read as off, so both are switched on here.
@@ -114,10 +116,7 @@ namespace Lorvanor.Bowling
             for (int i = 1; i <= totalGroup; i++)
             {
                 int max = LevelManager.Instance.getNumberLevels(i);
-                // The upper bound is exclusive, so the last level of each group is not preloaded;
-                // with 10 levels, keys for 1 to 9 are read. getHighestScore returns 0 for unloaded
-                // keys and updateScore adds them on first play.
-                for (int j = 1; j < max; j++)
+                for (int j = 1; j <= max; j++)
                 {
                     string key = formatHighestGroupLevelKey(i, j);
                     int value = PlayerPrefs.GetInt(key, 0);
