@@ -69,8 +69,8 @@ namespace Lorvanor.Bowling.Host
 			Build.Box(section, new Vector3(0, 1, -1.5f), new Vector3(6, 2, 3), true);
 			Build.Object("alley", section.transform, typeof(Alley));
 			PinSetPrefab("PinSet", section.transform);
-			Build.Object(App.Constants.StaticObstaclesName, section.transform);
-			Build.Object(App.Constants.DynamicObstaclesName, section.transform);
+			Build.Object(App.Constants.StaticObstaclesName, section.transform, typeof(ObstaclesGroup));
+			Build.Object(App.Constants.DynamicObstaclesName, section.transform, typeof(ObstaclesGroup));
 			Engine.MarkPrefab(section);
 			generator.m_alleySectionPrefab = section.transform;
 		}

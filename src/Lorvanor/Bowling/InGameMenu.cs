@@ -137,6 +137,7 @@ namespace Lorvanor.Bowling{
 	public void OnSettingOpened()
 	{
 		bowlingScript.Pause(true);
+		curScreen = CurrentScreen.SettingScreen;
 	}
 
 	public void OnSettingClosed()
@@ -157,6 +158,7 @@ namespace Lorvanor.Bowling{
 	public void OnHelpOpened()
 	{
 		bowlingScript.Pause(true);
+		curScreen = CurrentScreen.HelpScreen;
 	}
 
 	public void OnHelpClosed()
