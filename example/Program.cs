@@ -22,15 +22,28 @@ namespace Lorvanor.Bowling.Host
 
 			Game.ReadyToThrow();
 			Game.Swipe(Game.BallOnScreen, Game.BallOnScreen + new Vector2(0, 300), 0.2f);
-			if (!Game.PlayToResult(60f))
-			{
-				Console.WriteLine("== The round did not end");
-				return 1;
-			}
 			InGameMenu menu = Game.Find<InGameMenu>();
+			UILabel pinBanner = menu.pinCountScript.countGroup.GetComponentInChildren<UILabel>();
+			Transform strikeBanner = menu.strikeScript.graphic.transform;
+			string shown = pinBanner.text + "/" + menu.topBarScript.pinCount.text;
+			bool strikeUp = false;
+			for (float t = 0; !menu.resultLongPath.activeSelf; t += Game.FrameTime)
+			{
+				if (t > 60f)
+				{
+					Console.WriteLine("== The round did not end");
+					return 1;
+				}
+				Engine.Frame(Game.FrameTime);
+				string now = pinBanner.text + "/" + menu.topBarScript.pinCount.text;
+				if (now != shown)
+					Console.WriteLine("== Banner: " + pinBanner.text + " pins down; top bar " + menu.topBarScript.pinCount.text);
+				shown = now;
+				if (strikeBanner.localScale.x > 0 != strikeUp && (strikeUp = !strikeUp))
+					Console.WriteLine("== Banner: STRIKE; top bar " + menu.topBarScript.pinCount.text);
+			}
 			ResultLongPathScript result = menu.resultLongPath.GetComponent<ResultLongPathScript>();
 			Console.WriteLine("== Round over");
-			Console.WriteLine("   pin-count banner: " + menu.pinCountScript.countGroup.GetComponentInChildren<UILabel>().text);
 			Console.WriteLine("   top bar total: " + menu.topBarScript.pinCount.text);
 			Console.WriteLine("   result: " + result.titleText.text + ", total pins " + result.totalPinText.text
 				+ ", strikes " + result.strikeText.text + ", score " + result.yourScoreText.text
