@@ -1,6 +1,7 @@
 // Stand-in for the NGUI widgets that the game's scripts use: labels and sprites hold their text
-// and colour, a toggle its value, a grid or table lays out its active children in cells, a scroll
-// view moves by its scroll amount, and Localization holds the chosen language.
+// and colour, a toggle its value, a grid (in a row) or table (in a column) lays out its active
+// children in cells, a scroll view moves by its scroll amount, and Localization holds the chosen
+// language.
 using UnityEngine;
 
 public class UIWidget : MonoBehaviour
@@ -22,12 +23,10 @@ public class UIToggle : MonoBehaviour
 	public bool value;
 }
 
-/// <summary>Lays out its active children left to right, maxPerLine to a row when set.</summary>
+/// <summary>Lays out its active children left to right in cells.</summary>
 public class UIGrid : MonoBehaviour
 {
-	public float cellWidth = 200f;
-	public float cellHeight = 200f;
-	public int maxPerLine;
+	const float cellWidth = 200f;
 
 	public void Reposition()
 	{
@@ -36,20 +35,16 @@ public class UIGrid : MonoBehaviour
 		{
 			if (!child.gameObject.activeSelf)
 				continue;
-			int column = maxPerLine > 0 ? i % maxPerLine : i;
-			int row = maxPerLine > 0 ? i / maxPerLine : 0;
-			child.localPosition = new Vector3(column * cellWidth, -row * cellHeight, 0);
+			child.localPosition = new Vector3(i * cellWidth, 0, 0);
 			i++;
 		}
 	}
 }
 
-/// <summary>Lays out its active children top to bottom, in columns when set.</summary>
+/// <summary>Lays out its active children top to bottom in cells.</summary>
 public class UITable : MonoBehaviour
 {
-	public int columns;
-	public float cellWidth = 200f;
-	public float cellHeight = 120f;
+	const float cellHeight = 120f;
 
 	public void Reposition()
 	{
@@ -58,9 +53,7 @@ public class UITable : MonoBehaviour
 		{
 			if (!child.gameObject.activeSelf)
 				continue;
-			int column = columns > 0 ? i % columns : 0;
-			int row = columns > 0 ? i / columns : i;
-			child.localPosition = new Vector3(column * cellWidth, -row * cellHeight, 0);
+			child.localPosition = new Vector3(0, -i * cellHeight, 0);
 			i++;
 		}
 	}
@@ -68,7 +61,7 @@ public class UITable : MonoBehaviour
 
 public class UIScrollView : MonoBehaviour
 {
-	public float scrollWheelFactor = 100f;
+	const float scrollWheelFactor = 100f;
 
 	public void Scroll(float delta)
 	{

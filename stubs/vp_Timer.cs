@@ -12,8 +12,6 @@ public class vp_Timer
 	{
 		internal Event m_event;
 
-		public bool Active { get { return m_event != null && !m_event.m_done; } }
-
 		public void Cancel()
 		{
 			if (m_event != null)

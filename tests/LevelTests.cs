@@ -103,6 +103,21 @@ namespace Lorvanor.Bowling.Tests
 			Assert.Equal("91", harder.Find("Level_3/Label_scores").GetComponent<UILabel>().text);
 			Assert.Equal("50", harder.Find("Level_4/Label_scores").GetComponent<UILabel>().text);
 			Assert.Equal("0", Table(menu, AlleyGroupGenerator.difficulty_group_1).Find("Level_3/Label_scores").GetComponent<UILabel>().text);
+
+			GameObject scroll = new GameObject("ScrollView", typeof(UIScrollView));
+			GameObject grid = new GameObject("Grid", typeof(UIGrid));
+			grid.SetActive(false);
+			grid.transform.SetParent(scroll.transform);
+			AddLevelToGrid list = grid.AddComponent<AddLevelToGrid>();
+			list.m_oneLevel = menu.m_commonMenu.m_levels.transform.Find("OneLevel").gameObject;
+			list.m_groupName = AlleyGroupGenerator.difficulty_group_3;
+			grid.SetActive(true);
+			Assert.Equal(20, grid.transform.childCount);
+			OneLevelScript last = grid.transform.GetChild(19).GetComponent<OneLevelScript>();
+			Assert.Equal("Level_20", last.name);
+			Assert.Equal("20", last.transform.Find("Label_level_name").GetComponent<UILabel>().text);
+			Assert.True(last.challengingGroupImage.activeSelf && !last.easyGroupImage.activeSelf);
+			Assert.Equal(new Vector3(19 * 200, 0, 0), last.transform.localPosition);
 		}
 
 		[Fact]

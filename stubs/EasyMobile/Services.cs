@@ -49,7 +49,6 @@ namespace EasyMobile
 
 		sealed class Score : IScore
 		{
-			public string leaderboardID { get; set; }
 			public long value { get; set; }
 			public string userID { get; set; }
 		}
@@ -88,7 +87,7 @@ namespace EasyMobile
 				s_boards[leaderboardName] = board = new List<Score>();
 			Score mine = board.FirstOrDefault(s => s.userID == LocalPlayer);
 			if (mine == null)
-				board.Add(new Score { leaderboardID = leaderboardName, userID = LocalPlayer, value = score });
+				board.Add(new Score { userID = LocalPlayer, value = score });
 			else if (score > mine.value)
 				mine.value = score;
 		}

@@ -17,26 +17,16 @@ namespace EasyMobile
 
 	public sealed class AdLocation
 	{
-		public static readonly AdLocation Default = new AdLocation("Default");
-
-		public string Name { get; private set; }
-
-		AdLocation(string name) { Name = name; }
+		public static readonly AdLocation Default = new AdLocation();
 	}
 
 	public class AdSettings
 	{
+		/// <summary>Nothing here picks a network: the game names one at each call.</summary>
 		public class DefaultAdNetworks
 		{
-			public BannerAdNetwork bannerAdNetwork;
-			public InterstitialAdNetwork interstitialAdNetwork;
-			public RewardedAdNetwork rewardedAdNetwork;
-
 			public DefaultAdNetworks(BannerAdNetwork banner, InterstitialAdNetwork interstitial, RewardedAdNetwork rewarded)
 			{
-				bannerAdNetwork = banner;
-				interstitialAdNetwork = interstitial;
-				rewardedAdNetwork = rewarded;
 			}
 		}
 

@@ -68,7 +68,6 @@ namespace UnityEngine
 	public class Collision
 	{
 		public GameObject gameObject { get; internal set; }
-		public Collider collider { get; internal set; }
 		public Vector3 relativeVelocity { get; internal set; }
 		public ContactPoint[] contacts { get; internal set; }
 	}
@@ -78,7 +77,7 @@ namespace UnityEngine
 		public Vector3 origin;
 		public Vector3 direction;
 
-		public Ray(Vector3 origin, Vector3 direction)
+		internal Ray(Vector3 origin, Vector3 direction)
 		{
 			this.origin = origin;
 			this.direction = direction.normalized;
@@ -87,16 +86,14 @@ namespace UnityEngine
 
 	public struct RaycastHit
 	{
-		public Vector3 point;
-		public float distance;
-		public Collider collider;
+		internal Collider collider;
 		public Transform transform { get { return collider == null ? null : collider.transform; } }
 	}
 
 	/// <summary>A perspective camera; rays start at its position and go through the screen point.</summary>
 	public class Camera : Behaviour
 	{
-		public float fieldOfView = 60f;
+		const float fieldOfView = 60f;
 
 		public static Camera main
 		{
@@ -278,7 +275,6 @@ namespace UnityEngine
 			Collision collision = new Collision
 			{
 				gameObject = from.gameObject,
-				collider = from,
 				relativeVelocity = relative,
 				contacts = new ContactPoint[] { new ContactPoint { point = point } }
 			};
@@ -300,8 +296,6 @@ namespace UnityEngine
 					continue;
 				nearest = enter;
 				hitInfo.collider = c;
-				hitInfo.distance = enter;
-				hitInfo.point = ray.origin + ray.direction * enter;
 			}
 			return hitInfo.collider != null;
 		}

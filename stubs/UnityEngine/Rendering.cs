@@ -46,7 +46,6 @@ namespace UnityEngine
 		public Material[] materials
 		{
 			get { return sharedMaterials; }
-			set { sharedMaterials = value; }
 		}
 	}
 

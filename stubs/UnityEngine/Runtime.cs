@@ -12,22 +12,21 @@ namespace UnityEngine
 	{
 		public static float time { get { return Engine.s_time; } }
 		public static float deltaTime { get { return Engine.s_deltaTime; } }
-		public const float fixedDeltaTime = 0.02f;
+		internal const float fixedDeltaTime = 0.02f;
 	}
 
 	public static class Debug
 	{
 		public static void Log(object message) { Engine.Print(message == null ? "Null" : message.ToString()); }
-		public static void LogWarning(object message) { Engine.Print("Warning: " + message); }
 		public static void LogError(object message) { Engine.Print("Error: " + message); }
-		public static void LogException(Exception exception) { Engine.Print("Exception: " + exception); }
+		internal static void LogException(Exception exception) { Engine.Print("Exception: " + exception); }
 	}
 
 	public static class Random
 	{
 		static System.Random s_random = new System.Random(0);
 
-		public static void InitState(int seed) { s_random = new System.Random(seed); }
+		internal static void InitState(int seed) { s_random = new System.Random(seed); }
 
 		/// <summary>The upper bound is left out.</summary>
 		public static int Range(int min, int max) { return max <= min ? min : s_random.Next(min, max); }

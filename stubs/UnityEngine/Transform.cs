@@ -13,13 +13,12 @@ namespace UnityEngine
 		internal Quaternion m_localRotation = Quaternion.identity;
 		internal Vector3 m_localScale = Vector3.one;
 
-		public Transform parent
+		internal Transform parent
 		{
 			get { return m_parent; }
-			set { SetParent(value, true); }
 		}
 
-		public Transform root
+		internal Transform root
 		{
 			get
 			{
@@ -99,7 +98,7 @@ namespace UnityEngine
 			set { m_localScale = value; }
 		}
 
-		public Vector3 lossyScale
+		internal Vector3 lossyScale
 		{
 			get { return m_parent == null ? m_localScale : Vector3.Scale(m_parent.lossyScale, m_localScale); }
 		}
@@ -132,7 +131,7 @@ namespace UnityEngine
 			set { rotation = Quaternion.Euler(value); }
 		}
 
-		public Vector3 TransformPoint(Vector3 local)
+		internal Vector3 TransformPoint(Vector3 local)
 		{
 			return position + rotation * Vector3.Scale(lossyScale, local);
 		}
