@@ -162,7 +162,9 @@ namespace Lorvanor.Bowling.Host
 		{
 			GameObject group = Build.Object(name, parent, typeof(ObstaclesGroup));
 			GameObject obstacle = Build.Object("Obstacle", group.transform, typeof(ObstacleScript), typeof(Rigidbody));
+			obstacle.GetComponent<Rigidbody>().isKinematic = true;
 			Build.Box(obstacle, new Vector3(0, 1, 0), new Vector3(1, 2, 1), false);
+			obstacle.GetComponent<ObstacleScript>().effectPrefab = Build.At("HitEffect", group.transform, new Vector3(0, -50, 0));
 			if (name.Contains("cannon"))
 			{
 				GameObject cannon = Build.At("Cannon", group.transform, new Vector3(2.5f, 0, 0), typeof(ShootBall));

@@ -45,6 +45,14 @@ namespace Lorvanor.Bowling.Tests
 			Engine.Frame(Game.FrameTime);
 			Assert.True(sections[0].m_pinSet.gameObject.activeSelf);
 			Assert.All(sections.Skip(1), s => Assert.False(s.m_pinSet.gameObject.activeSelf));
+
+			Assert.Equal(3, LevelManager.Instance.getNumberGroups());
+			Assert.Equal(20, LevelManager.Instance.getNumberLevels(3));
+			Assert.Equal("Harder", LevelManager.Instance.getGroupName(2, 20));
+			Assert.Equal(3, LevelManager.Instance.getGroupNumFromString("Challenging"));
+			Generator.PrintObjectNames();
+			Assert.True(Logged("Pin Sets\nPin_2_3_5\nPin_3_3_4"));
+			Assert.True(Logged("alley_with_hole\n\tPin_2_3_5"));
 		}
 
 		[Fact]
@@ -125,6 +133,8 @@ namespace Lorvanor.Bowling.Tests
 		{
 			InGameMenu menu = OpenBeach();
 			AlleySectionGroup old = Game.Find<AlleySectionGroup>();
+			MyGameServicesScript.Instance.ShowLeaderboardUI();
+			MyGameServicesScript.Instance.ReportScore("Harder Level 3", 64);
 			menu.m_commonMenu.OnLevelOpen();
 
 			Table(menu, AlleyGroupGenerator.difficulty_group_2).Find("Level_3").GetComponent<LevelSelection>().OnClick();
@@ -136,6 +146,8 @@ namespace Lorvanor.Bowling.Tests
 			Assert.Equal(new[] { false, true, false }, menu.topBarScript.groups.Select(g => g.activeSelf).ToArray());
 			Assert.Equal(2, PlayerProfile.Instance.getLastGroupPlayed());
 			Assert.Equal(3, PlayerProfile.Instance.getLastLevelPlayed());
+			Assert.Equal(64, PlayerProfile.Instance.getHighestScore(2, 3));
+			Assert.True(menu.m_commonMenu.m_help.activeSelf);
 			Transform ball = Game.Find<BowlingPlayer>().m_ball;
 			Assert.NotEqual(Scenes.BallStart, ball.localPosition);
 			Engine.Run(1.1f, Game.FrameTime);
@@ -148,6 +160,15 @@ namespace Lorvanor.Bowling.Tests
 			Assert.Equal(3, PlayerProfile.Instance.getLastLevelPlayed());
 			PlayerProfile.Instance.updateScore(1, 10, 10);
 			Assert.Equal(77, PlayerProfile.Instance.getHighestScore(1, 10));
+
+			Game.OpenLocation(LocationItemSelection.Constants.BeachLocation);
+			menu = Game.Find<InGameMenu>();
+			Assert.StartsWith("3_AGroup", Game.Find<AlleySectionGroup>().name);
+			Assert.Equal("3", menu.topBarScript.levelNum.text);
+			menu.m_commonMenu.OnLevelOpen();
+			Engine.Frame(Game.FrameTime);
+			DifficultyGroupSelection groups = menu.m_commonMenu.m_levels.GetComponent<DifficultyGroupSelection>();
+			Assert.True(groups.m_view2.activeSelf && !groups.m_view1.activeSelf && !groups.m_view3.activeSelf);
 		}
 
 		[Fact]

@@ -57,7 +57,13 @@ namespace Lorvanor.Bowling.Tests
 			Game.Swipe(Game.BallOnScreen, Game.BallOnScreen + Up, 0.2f);
 			Assert.False(ball.isKinematic);
 			Assert.True(ball.velocity.z < 0);
-			Assert.True(Game.PlayToResult(60f));
+			PinSet second = Sections()[1].m_pinSet;
+			Assert.False(second.gameObject.activeSelf);
+			Assert.True(Engine.RunUntil(() => second.gameObject.activeSelf, 10f, Game.FrameTime));
+			Assert.True(player.mainCamera.transform.position.z < Scenes.CameraStart.z);
+			Assert.True(Engine.RunUntil(() => menu.gameOverScript.gameObject.activeSelf, 30f, Game.FrameTime));
+			Assert.False(menu.resultLongPath.activeSelf);
+			Assert.True(Game.PlayToResult(5f));
 
 			AlleySection[] sections = Sections();
 			int fallen = sections.Sum(s => s.getPinFallenSoFar());
@@ -111,7 +117,18 @@ namespace Lorvanor.Bowling.Tests
 			Game.Swipe(at, at + new Vector2(100, 300), 0.2f);
 			Assert.True(Thrown);
 			Vector3 cameraRight = Camera.main.transform.rotation * new Vector3(1, 0, 0);
-			Assert.True(Vector3.Dot(Game.Find<BowlingPlayer>().m_ball.GetComponent<Rigidbody>().velocity, cameraRight) > 0);
+			Rigidbody ball = Game.Find<BowlingPlayer>().m_ball.GetComponent<Rigidbody>();
+			Assert.True(Vector3.Dot(ball.velocity, cameraRight) > 0);
+
+			float sideways = Vector3.Dot(ball.velocity, cameraRight);
+			Engine.MouseDown(at);
+			Engine.Frame(Game.FrameTime);
+			Engine.MouseDrag(at + new Vector2(-40, 0));
+			Engine.Frame(Game.FrameTime);
+			Assert.True(Vector3.Dot(ball.velocity, cameraRight) < sideways);
+			ball.velocity = new Vector3(0, 0, -5);
+			Engine.Frame(Game.FrameTime);
+			Assert.True(ball.velocity.z < -30);
 		}
 
 		[Fact]
@@ -179,11 +196,6 @@ namespace Lorvanor.Bowling.Tests
 			InGameMenu menu = OpenBeach();
 			LevelManager.Instance.createLevel(2, 4);
 			Engine.Frame(Game.FrameTime);
-			Transform obstacle = Sections()[0].m_staticObstacle.GetComponentInChildren<ObstacleScript>().transform;
-			Vector3 start = obstacle.localPosition;
-			obstacle.localPosition += new Vector3(2, 0, 0);
-			menu.OnReplayButton();
-			Assert.Equal(start, obstacle.localPosition);
 
 			ShootBall cannon = Game.Find<ShootBall>();
 			System.Func<GameObject[]> shots = () => Object.FindObjectsOfType(typeof(Rigidbody)).Cast<Rigidbody>()
@@ -196,6 +208,17 @@ namespace Lorvanor.Bowling.Tests
 			Engine.Run(3f - cannon.shootingBallInterval, Game.FrameTime);
 			Assert.False(firstShot);
 			Assert.Single(shots());
+
+			Game.ReadyToThrow();
+			Transform obstacle = Sections()[0].m_staticObstacle.GetComponentInChildren<ObstacleScript>().transform;
+			Game.Swipe(Game.BallOnScreen, Game.BallOnScreen + Up, 0.2f);
+			Assert.True(Engine.RunUntil(() => obstacle.GetComponent<AudioSource>().Played.Any(), 5f, Game.FrameTime));
+			Assert.Equal(SoundManager.Instance.obstacleCollisionDefault, obstacle.GetComponent<AudioSource>().Played[0].Key);
+			Assert.NotNull(GameObject.Find("HitEffect(Clone)"));
+			Vector3 start = obstacle.localPosition;
+			obstacle.localPosition += new Vector3(2, 0, 0);
+			menu.OnReplayButton();
+			Assert.Equal(start, obstacle.localPosition);
 
 			LevelManager.Instance.createLevel(3, 2);
 			Engine.Frame(Game.FrameTime);
@@ -225,6 +248,12 @@ namespace Lorvanor.Bowling.Tests
 			Assert.Empty(player.GetComponent<AudioSource>().Played);
 			Assert.Empty(player.m_ball.GetComponent<AudioSource>().Played);
 			Assert.All(Pins(), p => Assert.Empty(p.GetComponent<AudioSource>().Played));
+
+			ResultLongPathScript result = Game.Find<ResultLongPathScript>();
+			result.OnMenuButton();
+			Assert.True(result.loadingLabel.activeSelf);
+			Engine.Frame(Game.FrameTime);
+			Assert.Equal(App.Constants.MainMenuScene, SceneManager.GetActiveScene().name);
 		}
 
 		static void OpenBeachAgain()
