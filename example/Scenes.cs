@@ -29,7 +29,6 @@ namespace Lorvanor.Bowling.Host
 		/// <summary>
 		/// StartupScript, and LevelManager with its generator and the generator's prefabs: the
 		/// profile asks LevelManager for the level counts, so it is here and kept across scenes.
-		/// SoundManager keeps itself across scenes as well, so it is here too.
 		/// </summary>
 		static void BuildStartup()
 		{
@@ -39,17 +38,6 @@ namespace Lorvanor.Bowling.Host
 			AlleyGroupGenerator generator = levels.GetComponent<AlleyGroupGenerator>();
 			levels.GetComponent<LevelManager>().m_groupGenerator = generator;
 			Prefabs.Fill(generator, levels.transform);
-
-			SoundManager sound = Build.Object("SoundManager", null, typeof(SoundManager)).GetComponent<SoundManager>();
-			sound.obstacleCollisionDefault = new AudioClip("obstacleCollisionDefault", 0.5f);
-			sound.pinHit = new AudioClip("pinHit", 0.5f);
-			sound.throwBall = new AudioClip("throwBall", 0.5f);
-			sound.ballRollingSound = new AudioClip("ballRollingSound", 1f);
-			sound.ballAlleyImpactSound = new AudioClip("ballAlleyImpactSound", 0.5f);
-			sound.openWindowSound = new AudioClip("openWindowSound", 0.5f);
-			sound.endGameSound = new AudioClip("endGameSound", 1f);
-			sound.addCoinSound = new AudioClip("addCoinSound", 0.5f);
-			sound.buttonClickSound = new AudioClip("buttonClickSound", 0.2f);
 		}
 
 		/// <summary>MainMenuScript, its CommonMenu, and the three locations.</summary>
@@ -73,11 +61,22 @@ namespace Lorvanor.Bowling.Host
 		}
 
 		/// <summary>
-		/// The game scene: PinManager and BallManager, the player with its end trigger, ball and
-		/// camera, and the in-game menu with its HUD.
+		/// The game scene: SoundManager, PinManager and BallManager, the player with its end
+		/// trigger, ball and camera, and the in-game menu with its HUD.
 		/// </summary>
 		static void BuildGame()
 		{
+			SoundManager sound = Build.Object("SoundManager", null, typeof(SoundManager)).GetComponent<SoundManager>();
+			sound.obstacleCollisionDefault = new AudioClip("obstacleCollisionDefault", 0.5f);
+			sound.pinHit = new AudioClip("pinHit", 0.5f);
+			sound.throwBall = new AudioClip("throwBall", 0.5f);
+			sound.ballRollingSound = new AudioClip("ballRollingSound", 1f);
+			sound.ballAlleyImpactSound = new AudioClip("ballAlleyImpactSound", 0.5f);
+			sound.openWindowSound = new AudioClip("openWindowSound", 0.5f);
+			sound.endGameSound = new AudioClip("endGameSound", 1f);
+			sound.addCoinSound = new AudioClip("addCoinSound", 0.5f);
+			sound.buttonClickSound = new AudioClip("buttonClickSound", 0.2f);
+
 			PinManager pins = Build.Object("PinManager", null, typeof(PinManager)).GetComponent<PinManager>();
 			pins.mats = Prefabs.PinColours().Select(n => new Material(n)).ToArray();
 
