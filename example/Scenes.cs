@@ -14,6 +14,13 @@ namespace Lorvanor.Bowling.Host
 		/// <summary>The level end trigger lies past the longest level: ten sections of the longest alley.</summary>
 		public static float EndTriggerZ { get { return -(App.Constants.MaxSections * Prefabs.MaxAlleyLength + 10f); } }
 
+		/// <summary>
+		/// How far the end trigger reaches to each side, up and down: a hundred level lengths. A throw
+		/// may leave the alley at up to 45 degrees and steering adds sideways speed while the ball
+		/// rolls, so the trigger catches the ball wherever it gets to the level's end.
+		/// </summary>
+		public static float EndTriggerReach { get { return -100f * EndTriggerZ; } }
+
 		public static readonly Vector3 BallStart = new Vector3(0, 0.5f, 2f);
 		public static readonly Vector3 CameraStart = new Vector3(0, 0.5f, 12f);
 
@@ -91,7 +98,7 @@ namespace Lorvanor.Bowling.Host
 
 			GameObject playerObject = Build.Object("BowlingPlayer", null, typeof(BowlingPlayer));
 			playerObject.tag = App.Constants.BowlingPlayerTag;
-			Build.Box(playerObject, new Vector3(0, 1, EndTriggerZ), new Vector3(40, 4, 10), true);
+			Build.Box(playerObject, new Vector3(0, 1, EndTriggerZ), new Vector3(2 * EndTriggerReach, 2 * EndTriggerReach, 10), true);
 			BowlingPlayer player = playerObject.GetComponent<BowlingPlayer>();
 
 			GameObject ball = Build.At("Ball", playerObject.transform, BallStart, typeof(BowlingBall), typeof(Rigidbody),

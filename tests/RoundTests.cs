@@ -95,8 +95,13 @@ namespace Lorvanor.Bowling.Tests
 			PinSet first = Sections()[0].m_pinSet;
 			Assert.Equal(0, first.getPinFallenSoFar());
 			Assert.All(Enumerable.Range(1, 10), i => Assert.True(first.transform.Find("pin_" + i).gameObject.activeSelf));
-			Game.Swipe(Game.BallOnScreen, Game.BallOnScreen + Up, 0.2f);
+			// Bent well to one side, the throw leaves the alley and still reaches the level's end.
+			Game.Swipe(Game.BallOnScreen, Game.BallOnScreen + new Vector2(150, 300), 0.2f);
 			Assert.True(Thrown);
+			Assert.True(ball.velocity.x / ball.velocity.z * Scenes.EndTriggerZ < -20f);
+			Assert.True(Engine.RunUntil(() => menu.gameOverScript.gameObject.activeSelf, 30f, Game.FrameTime));
+			Assert.True(Game.PlayToResult(5f));
+			Assert.Equal(Sections().Sum(s => s.getPinFallenSoFar()).ToString(), result.yourScoreText.text);
 		}
 
 		[Fact]
