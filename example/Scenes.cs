@@ -17,7 +17,7 @@ namespace Lorvanor.Bowling.Host
 		/// <summary>
 		/// How far the end trigger reaches to each side, up and down: a hundred level lengths. A throw
 		/// may leave the alley at up to 45 degrees and steering adds sideways speed while the ball
-		/// rolls, so the trigger catches the ball wherever it gets to the level's end.
+		/// rolls, so the trigger reaches far past where a throw and its steering take the ball.
 		/// </summary>
 		public static float EndTriggerReach { get { return -100f * EndTriggerZ; } }
 
