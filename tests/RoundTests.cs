@@ -144,12 +144,13 @@ namespace Lorvanor.Bowling.Tests
 			set.transform.Find("pin_1").localPosition += new Vector3(1, 0, 0);
 			set.transform.Find("pin_2").localRotation = Quaternion.Euler(0, 0, 20);
 			set.transform.Find("pin_3").localRotation = Quaternion.Euler(0, 0, 5);
+			set.transform.Find("pin_4").localRotation = Quaternion.Euler(20, 0, 0);
 
 			BallThroughTrigger(set);
-			Assert.Equal(2, set.getPinFallenSoFar());
+			Assert.Equal(3, set.getPinFallenSoFar());
 			Assert.True(set.transform.Find("pin_3").gameObject.activeSelf);
-			Assert.Equal("2", menu.pinCountScript.countGroup.GetComponentInChildren<UILabel>().text);
-			Assert.Equal("2", menu.topBarScript.pinCount.text);
+			Assert.Equal("3", menu.pinCountScript.countGroup.GetComponentInChildren<UILabel>().text);
+			Assert.Equal("3", menu.topBarScript.pinCount.text);
 			Engine.Run(1.1f, Game.FrameTime);
 			Assert.Equal(Vector3.one, menu.pinCountScript.countGroup.transform.localScale);
 			Engine.Run(2f, Game.FrameTime);
@@ -165,6 +166,10 @@ namespace Lorvanor.Bowling.Tests
 			Assert.True(menu.strikeScript.effect.activeSelf);
 			Engine.Run(0.5f, Game.FrameTime);
 			Assert.Equal(Vector3.one, menu.strikeScript.graphic.transform.localScale);
+
+			// A pin set placed away from the origin has every pin standing before its first frame.
+			Transform prefab = LevelManager.Instance.m_groupGenerator.m_pinSets.Find("Pin_10");
+			Assert.Equal(0, Object.Instantiate(prefab, new Vector3(0, 0, -30), Quaternion.identity).GetComponent<PinSet>().getPinFalling());
 		}
 
 		[Fact]

@@ -23,7 +23,7 @@ namespace Lorvanor.Bowling
     void Awake()
     {
       creationTime = Time.time;
-      originalPos = gameObject.transform.position;
+      originalPos = gameObject.transform.localPosition;
       isCollided = false;
       gameObject.transform.localRotation = Quaternion.identity;
       m_manager = AppManager.Instance;
@@ -66,7 +66,7 @@ namespace Lorvanor.Bowling
     }
     private void ResetPos()
     {
-      gameObject.transform.position = originalPos;
+      gameObject.transform.localPosition = originalPos;
       gameObject.transform.localRotation = Quaternion.identity;
     }
     public void CheckAndFreezePin()
@@ -92,10 +92,13 @@ namespace Lorvanor.Bowling
         Mathf.Abs(originalPos.y - gameObject.transform.localPosition.y) > movedDetected.y ||
         Mathf.Abs(originalPos.z - gameObject.transform.localPosition.z) > movedDetected.z)
         return true;
-      // Only tilt about z is tested. Euler angles run 0 to 360, so 355 is a 5 degree lean
+      // Tilt about x or z is tested. Euler angles run 0 to 360, so 355 is a 5 degree lean
       // (standing) and 20 counts as fallen.
       if (Mathf.Abs(gameObject.transform.eulerAngles.z) < 350)
         if (Mathf.Abs(gameObject.transform.eulerAngles.z) > 10)
+          return true;
+      if (Mathf.Abs(gameObject.transform.eulerAngles.x) < 350)
+        if (Mathf.Abs(gameObject.transform.eulerAngles.x) > 10)
           return true;
 
       return false;
