@@ -56,8 +56,12 @@ namespace Lorvanor.Bowling.Tests
 			Assert.Equal(App.Constants.MainMenuScene, SceneManager.GetActiveScene().name);
 			Assert.False(space.tickMark.gameObject.activeSelf);
 
+			// A notched screen: 40 pixels kept clear at the bottom, 100 at the top.
+			Screen.safeArea = new Rect(0, 40, 720, 1140);
 			Game.OpenLocation(LocationItemSelection.Constants.BeachLocation);
 			Assert.Equal(App.Constants.IslandScene, SceneManager.GetActiveScene().name);
+			Assert.Equal(-100f * 1200 / 1280, Game.Find<InGameMenu>().topBar.transform.localPosition.y);
+			Assert.Equal(40f * 1200 / 1280, Utils.getBottomAdjustGUI());
 			CommonMenu inGame = Game.Find<InGameMenu>().m_commonMenu;
 			Assert.True(inGame.m_levelsButton.activeSelf && inGame.m_ballSelectionButton.activeSelf);
 			Assert.False(inGame.m_aboutButton.activeSelf);

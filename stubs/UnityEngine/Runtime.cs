@@ -43,19 +43,29 @@ namespace UnityEngine
 		AutoRotation = 5
 	}
 
-	/// <summary>A portrait phone screen; a host may change its size.</summary>
+	/// <summary>
+	/// A portrait phone screen; a host may change its size, and set a safe area (origin bottom
+	/// left) for a notched device; unset, it is the whole screen.
+	/// </summary>
 	public static class Screen
 	{
+		static Rect? s_safeArea;
+
 		public static int width { get; set; }
 		public static int height { get; set; }
 		public static ScreenOrientation orientation { get; set; }
-		public static Rect safeArea { get { return new Rect(0, 0, width, height); } }
+		public static Rect safeArea
+		{
+			get { return s_safeArea ?? new Rect(0, 0, width, height); }
+			set { s_safeArea = value; }
+		}
 
 		internal static void Reset()
 		{
 			width = 720;
 			height = 1280;
 			orientation = ScreenOrientation.Portrait;
+			s_safeArea = null;
 		}
 
 		static Screen() { Reset(); }

@@ -11,7 +11,8 @@ namespace Lorvanor.Bowling
 		public static float getTopAdjustGUI() {
 
 			int defaultHeight = 1200;
-			float topInsert = Screen.safeArea.y;
+			// The safe area's origin is bottom left, so the top inset is the gap above its yMax.
+			float topInsert = Screen.height - Screen.safeArea.yMax;
 			// Scales a pixel inset to a 1200-unit GUI height: 132 pixels on a 2400-pixel screen
 			// gives 66.
 			float topAdjust = topInsert * defaultHeight / Screen.height;
@@ -20,8 +21,8 @@ namespace Lorvanor.Bowling
 
 		public static float getBottomAdjustGUI() {
 			int defaultHeight = 1200;
-			// The gap from safeArea.yMax to Screen.height, scaled the same way.
-			float bottomInsert = Screen.height - Screen.safeArea.yMax;
+			// The gap below safeArea.y, scaled the same way.
+			float bottomInsert = Screen.safeArea.y;
 			float bottomAdjust = bottomInsert * defaultHeight / Screen.height; 
 			return bottomAdjust;
 		}
