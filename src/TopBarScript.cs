@@ -14,7 +14,8 @@ public class TopBarScript : MonoBehaviour {
 	void OnEnable() {
 		pinCount.text = "0";
 		// Two yoyo loops scale to 1.9 and back, 0.5 s each. Auto-kill is off so setPinCount can
-		// restart the tween.
+		// restart the tween; the one made on an earlier enable is killed first.
+		pinCount.transform.DOKill ();
 		pinCount.transform.DOScale(scale, duration).SetLoops (2, LoopType.Yoyo).SetAutoKill (false);
 	}
 

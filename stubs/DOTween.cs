@@ -1,5 +1,6 @@
 // Stand-in for DOTween: DOScale tweens a transform's scale in the frame loop, with loops
-// (Restart or Yoyo) and auto-kill; DORestart plays the target's kept tweens again from the start.
+// (Restart or Yoyo) and auto-kill; DORestart plays the target's kept tweens again from the start,
+// and DOKill drops them.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -57,6 +58,12 @@ namespace DG.Tweening
 			Tweener tween = new Tweener { m_target = target, m_from = target.localScale, m_to = Vector3.one * endValue, m_duration = duration };
 			DOTween.s_tweens.Add(tween);
 			return tween;
+		}
+
+		/// <summary>Removes the target's tweens where they stand; returns how many.</summary>
+		public static int DOKill(this Transform target)
+		{
+			return DOTween.s_tweens.RemoveAll(tween => tween.m_target == target);
 		}
 
 		/// <summary>Returns how many tweens were restarted.</summary>

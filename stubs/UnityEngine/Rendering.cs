@@ -42,11 +42,6 @@ namespace UnityEngine
 			get { return (Material[])m_materials.Clone(); }
 			set { m_materials = (Material[])value.Clone(); }
 		}
-
-		public Material[] materials
-		{
-			get { return sharedMaterials; }
-		}
 	}
 
 	public class TrailRenderer : Renderer

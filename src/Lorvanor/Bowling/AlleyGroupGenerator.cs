@@ -1045,13 +1045,13 @@ namespace Lorvanor.Bowling {
         }
 
         /// <summary>
-        /// Takes a 1-based level. For example, level 3 reads index 2. A level above the table
-        /// length returns "Invalid Group".
+        /// Takes a 1-based level. For example, level 3 reads index 2. A level below 1 or above the
+        /// table length returns "Invalid Group".
         /// </summary>
         public string getGroupName(int group, int level)
         {
             SectionGroupDef[] sectionGroups = getSecttionGroup(group);
-            if (level <= sectionGroups.Length)
+            if (level >= 1 && level <= sectionGroups.Length)
                 return sectionGroups[level-1].groupName;
 
             return "Invalid Group";

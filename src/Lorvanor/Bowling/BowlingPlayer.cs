@@ -125,12 +125,12 @@ namespace Lorvanor.Bowling
         private AudioSource audioSource;
 
         /// <summary>
-        /// A separate AudioSource is added on each enable, so disabling and re-enabling the player
-        /// adds one more.
+        /// The AudioSource is added on the first enable and kept for later ones.
         /// </summary>
         private void OnEnable()
         {
-            audioSource = gameObject.AddComponent<AudioSource>();
+            if (audioSource == null)
+                audioSource = gameObject.AddComponent<AudioSource>();
         }
 
         private AppManager m_manager;

@@ -27,7 +27,8 @@ namespace Lorvanor.Bowling
         /// </summary>
         void OnEnable()
 		{
-			audioSource = gameObject.AddComponent<AudioSource>();
+			if (audioSource == null)
+				audioSource = gameObject.AddComponent<AudioSource>();
 			audioClip = SoundManager.Instance.obstacleCollisionDefault;
 			originalPosition = gameObject.transform.localPosition;
 			originalRotation = gameObject.transform.localRotation;

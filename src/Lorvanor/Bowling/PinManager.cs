@@ -96,11 +96,11 @@ namespace Lorvanor.Bowling
 		{
 			Material[] pinMats;
 			if (pin.GetComponent<Renderer>() != null) {
-				pinMats = pin.GetComponent<Renderer>().materials;
+				pinMats = pin.GetComponent<Renderer>().sharedMaterials;
 			} else {
 				// A pin without its own Renderer uses its first child's materials, and the result
 				// is written to every child.
-				pinMats = pin.GetChild(0).GetComponent<Renderer>().materials;
+				pinMats = pin.GetChild(0).GetComponent<Renderer>().sharedMaterials;
 			}
 
 			// An index past the end of the list falls back to skin 0.
