@@ -29,7 +29,7 @@ namespace Lorvanor.Bowling{
 			int group = m_levelManager.getGroupNumFromString (m_groupName);
 			int numLevels = m_levelManager.getNumberLevels (group);
 			for (int i = 0; i < numLevels; i++) {
-				GameObject item = (GameObject)GameObject.Instantiate (m_oneLevel, this.gameObject.transform);
+				GameObject item = GameObject.Instantiate (m_oneLevel, this.gameObject.transform);
 				item.GetComponent<OneLevelScript> ().setLevel (i + 1);
 				item.GetComponent<OneLevelScript> ().setGroup(group);
 				item.name = "Level_"+(i+1).ToString();

@@ -52,7 +52,7 @@ namespace Lorvanor.Bowling{
 			m_group = m_levelManager.getGroupNumFromString (m_groupName);
 			int numLevels = m_levelManager.getNumberLevels (m_group);
 			for (int i = 0; i < numLevels; i++) {
-				GameObject item = (GameObject)GameObject.Instantiate (m_oneLevel, this.gameObject.transform);
+				GameObject item = GameObject.Instantiate (m_oneLevel, this.gameObject.transform);
 				item.GetComponent<OneLevelScript> ().setLevel (i + 1);
 				item.GetComponent<OneLevelScript> ().setGroup (m_group);
 				item.name = "Level_"+(i+1).ToString();

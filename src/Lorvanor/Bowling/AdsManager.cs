@@ -111,8 +111,7 @@ namespace Lorvanor.Bowling
 		}
 
 		public void TestRewardedAdCompleted(){
-			RewardedAdNetwork temp = RewardedAdNetwork.None;
-			OnRewardedAdCompleted (temp, AdLocation.Default);
+			OnRewardedAdCompleted (RewardedAdNetwork.None, AdLocation.Default);
 		}
 
 		public void setBallStyleVideoWatching(string ballStyle){

@@ -985,7 +985,7 @@ namespace Lorvanor.Bowling {
             GameObject targetedParent = GameObject.FindWithTag("AllLevels");
             if (targetedParent != null)
             {
-                DestroyImmediate((Object)targetedParent);
+                DestroyImmediate(targetedParent);
             }
 
             // recreate

@@ -398,7 +398,7 @@ namespace Lorvanor.Bowling
                     addMoreForce();
                 }
 
-                if ((bool)m_ball)
+                if (m_ball)
                 {
                     if ((Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began) || Input.GetMouseButtonDown(0))
                     {
@@ -455,8 +455,7 @@ namespace Lorvanor.Bowling
             {
                 if ((Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Moved) || Input.GetMouseButton(0))
                 {
-                    var pos = (Vector2)Input.mousePosition;
-                    m_prevTouchPoint = pos;
+                    m_prevTouchPoint = Input.mousePosition;
                     return;
                 }
             }
@@ -465,7 +464,7 @@ namespace Lorvanor.Bowling
             {
                 if ((Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Ended) || Input.GetMouseButtonUp(0))
                 {
-                    m_lastTouchPoint = (Vector2)Input.mousePosition;
+                    m_lastTouchPoint = Input.mousePosition;
 
                     // A swipe shorter than 50 px vertically is discarded and the touch is cleared.
                     if (Mathf.Abs(m_lastTouchPoint.y - m_firstTouchPoint.y) < m_noActionDistanceConst)
@@ -567,13 +566,11 @@ namespace Lorvanor.Bowling
 
         public void addMoreForce()
         {
-            var rightDir = Vector3.left;
             m_ball.GetComponent<Rigidbody>().AddForce(m_ballMovingDirection * m_moreForceToBallConst);
         }
 
         public void addForce()
         {
-            var rightDir = Vector3.left;
             m_ball.GetComponent<Rigidbody>().AddForce(m_vectorForce * m_totalForce);
         }
 

@@ -67,7 +67,7 @@ namespace Lorvanor.Bowling
                     //回転はなし
 					Quaternion rotation = Quaternion.Euler(0f, 0f, 0f);
 					// The effect appears at the first contact point, with no rotation.
-					GameObject effect = GameObject.Instantiate(effectPrefab, collision.contacts[0].point, rotation); 
+					GameObject.Instantiate(effectPrefab, collision.contacts[0].point, rotation);
 				}
 			}
       }

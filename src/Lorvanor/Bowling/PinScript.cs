@@ -125,7 +125,7 @@ namespace Lorvanor.Bowling
         if (effectPrefab)
         {
           Quaternion pinFinalRot = Quaternion.Euler(0, 0, 0);
-          GameObject objBowlParticle = (GameObject)Instantiate(effectPrefab, collision.contacts[0].point, pinFinalRot);
+          Instantiate(effectPrefab, collision.contacts[0].point, pinFinalRot);
         }
       }
     }

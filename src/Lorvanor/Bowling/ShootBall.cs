@@ -36,7 +36,7 @@ namespace Lorvanor.Bowling
 		void FireBall() {
 			// Shoot a bullet
 			direction = m_headPos.position - m_tailPos.position;
-			m_newBall = (GameObject)Instantiate(m_ball.gameObject);
+			m_newBall = Instantiate(m_ball.gameObject);
 			m_newBall.transform.position = m_headPos.position;
 			// direction is not normalized, so speed grows with the head-to-tail gap; a 0.5 gap at
 			// XSpeed 12 gives 6.
