@@ -8,7 +8,7 @@ namespace Lorvanor.Bowling {
 			public const int Default_CONVERSION_VIDEO_TO_COINS = 3;
 			public const int Default_CONVERSION_COIN_TO_BALLS = 1;
 			/// <summary>
-			/// Defaults used when a remote key is absent; the Start literals repeat them.
+			/// Defaults that Start sets and that stand in for a remote key that is absent.
 			/// </summary>
 			public const int Default_CONVERSION_DOLLAR_TO_COINS = 50;
 
@@ -110,43 +110,42 @@ namespace Lorvanor.Bowling {
 		public bool AdSkipOn {get; private set; }
 
 		/// <summary>
-		/// Start seeds every setting with a built-in value so readers get usable numbers before any
-		/// remote update arrives; these literals match the Default_ constants, so change both
-		/// together.
+		/// Start seeds every setting with its Default_ value so readers get usable numbers before
+		/// any remote update arrives.
 		/// </summary>
 		void Start() {
 			// getAppURL reads this field; a remote update replaces it with the APP_STORE value.
-			m_appStore = "GoogleStore";
+			m_appStore = Constants.APP_STORE_GOOGLE;
 
-			MinNumberLevelPlayedToShowHelp = 2;
+			MinNumberLevelPlayedToShowHelp = Constants.Default_MIN_NUMBER_LEVEL_PLAYED_TO_SHOW_HELP;
 
-			InterstitialAdGameRate = 3;
+			InterstitialAdGameRate = Constants.Default_INTERSTITIAL_AD_GAME_RATE;
 
-			ConversionVideoToCoins = 3;
-			ConversionCoinToBalls = 1;
-			ConversionDollarToCoins = 50;
+			ConversionVideoToCoins = Constants.Default_CONVERSION_VIDEO_TO_COINS;
+			ConversionCoinToBalls = Constants.Default_CONVERSION_COIN_TO_BALLS;
+			ConversionDollarToCoins = Constants.Default_CONVERSION_DOLLAR_TO_COINS;
 
-			ChartBoostRewardVideoPriority = 2;
-			UnityRewardVideoPriority = 1;
-			AdmobRewardVideoPriority = 3;
+			ChartBoostRewardVideoPriority = Constants.Default_ADS_CHARTBOOST_REWARD_VIDEO_PRIORITY;
+			UnityRewardVideoPriority = Constants.Default_ADS_UNITY_REWARD_VIDEO_PRIORITY;
+			AdmobRewardVideoPriority = Constants.Default_ADS_ADMOB_REWARD_VIDEO_PRIORITY;
 
-			ChartBoostInterstitialPriority = 2;
-			UnityInterstitialPriority = 1;
-			AdmobInterstitialPriority = 3;
+			ChartBoostInterstitialPriority = Constants.Default_ADS_CHARTBOOST_INTERSTITIAL_PRIORITY;
+			UnityInterstitialPriority = Constants.Default_ADS_UNITY_INTERSTITIAL_PRIORITY;
+			AdmobInterstitialPriority = Constants.Default_ADS_ADMOB_INTERSTITIAL_PRIORITY;
 
-			IsAppTestMode = true;
-			CameraDistance = 8f;
-			BallSpeed = 20f;
-			MusicVOLUME = 0.4f;
-			SoundFXVolume = 1f;
-			AppStore = "AllStore";
+			IsAppTestMode = Constants.Default_APP_TEST_MODE;
+			CameraDistance = Constants.Default_GAMEPLAY_CAMERA_DISTANCE;
+			BallSpeed = Constants.Default_GAMEPLAY_BALL_SPEED;
+			MusicVOLUME = Constants.Default_GAMEPLAY_MUSIC_VOLUME;
+			SoundFXVolume = Constants.Default_GAMEPLAY_SOUNDFX_VOLUME;
+			AppStore = Constants.Default_APP_STORE;
 
-			RewardThresholdEasy = 100;
-			RewardThresholdMedium = 96;
-			RewardThresholdHard = 92;
-			RewardThresholdVeryHard = 90;
-			RewardThresholdExtreemlyHard = 87;
-			RewardPassLevelThreshold = 3;
+			RewardThresholdEasy = Constants.Default_GAMEPLAY_REWARD_THRESHOLD_EASY;
+			RewardThresholdMedium = Constants.Default_GAMEPLAY_REWARD_THRESHOLD_MEDIUM;
+			RewardThresholdHard = Constants.Default_GAMEPLAY_REWARD_THRESHOLD_HARD;
+			RewardThresholdVeryHard = Constants.Default_GAMEPLAY_REWARD_THRESHOLD_VERY_HARD;
+			RewardThresholdExtreemlyHard = Constants.Default_GAMEPLAY_REWARD_THRESHOLD_EXTREEMLY_HARD;
+			RewardPassLevelThreshold = Constants.Default_GAMEPLAY_REWARD_PASS_LEVEL_THRESHOLD;
 
 			LevelStartOn = true;
 			TutorialStartOn = true;
@@ -159,7 +158,7 @@ namespace Lorvanor.Bowling {
 			AdSkipOn = true;
 
 			// The handler is attached only after all defaults are set, so an update can never be
-			// overwritten by the literals above.
+			// overwritten by the defaults above.
 			RemoteSettings.Updated += new RemoteSettings.UpdatedEventHandler (HandleRemoteUpdate);
 
 			Debug.Log ("Before sync");
