@@ -1002,13 +1002,13 @@ namespace Lorvanor.Bowling {
         public int getGroupNumFromString(string groupName)
         {
             if (groupName == difficulty_group_1)
-                return 1;
+                return App.Constants.GroupEasy;
             if (groupName == difficulty_group_2)
-                return 2;
+                return App.Constants.GroupHard;
             if (groupName == difficulty_group_3)
-                return 3;
+                return App.Constants.GroupChallenging;
             
-            return 1;
+            return App.Constants.GroupEasy;
         }
         
         /// <summary>
@@ -1017,11 +1017,11 @@ namespace Lorvanor.Bowling {
         /// </summary>
         private SectionGroupDef[] getSecttionGroup(int group)
         {
-            if (group == 1)
+            if (group == App.Constants.GroupEasy)
                 return m_sectionGroup1;
-            if (group == 2)
+            if (group == App.Constants.GroupHard)
                 return m_sectionGroup2;
-            if (group == 3)
+            if (group == App.Constants.GroupChallenging)
                 return m_sectionGroup3;
 
             return m_sectionGroup1;
@@ -1033,7 +1033,7 @@ namespace Lorvanor.Bowling {
         /// </summary>
         public int getNumberGroups()
         {
-            return 3;
+            return App.Constants.MaxDifficultyGroup;
         }
         /// <summary>
         /// Level count for a tier. For example, with ten entries in a table this returns 10 and the

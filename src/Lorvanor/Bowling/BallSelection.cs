@@ -62,7 +62,7 @@ namespace Lorvanor.Bowling
                 return;
             }
             string idStr = "X " + availableNum;
-            if (m_idx == 0)
+            if (m_idx == App.Constants.DefaultFreeBallStyle)
             {
                 m_availableNumber.text = string.Empty;
             }
@@ -89,7 +89,7 @@ namespace Lorvanor.Bowling
                 return;
             }
             // Index 0 is never locked; other styles unlock only while their count is above zero.
-            if ((availableNum > 0) || (m_idx == 0))
+            if ((availableNum > 0) || (m_idx == App.Constants.DefaultFreeBallStyle))
             {
                 m_lock.SetActive(false);
             }
@@ -121,7 +121,7 @@ namespace Lorvanor.Bowling
         private void setupSelection()
         {
             // Without the purchase, tapping the free ball at index 0 does nothing.
-            if (!MyIAPScript.Instance.hasOwned("Ball Styles") && m_idx == 0)
+            if (!MyIAPScript.Instance.hasOwned("Ball Styles") && m_idx == App.Constants.DefaultFreeBallStyle)
             {
                 return;
             }
@@ -168,7 +168,7 @@ namespace Lorvanor.Bowling
                 int availableNum = PlayerProfile.Instance.getBallStyleNum(m_ballName);
                 // A locked style stores its name in the profile and ads manager before the video
                 // opens, so the reward can go to that style.
-                if (availableNum == 0 && m_idx != 0)
+                if (availableNum == 0 && m_idx != App.Constants.DefaultFreeBallStyle)
                 {
                     PlayerProfile.Instance.setBallStyleVideoWatching(m_ballName);
                     AdsManager.Instance.setBallStyleVideoWatching(m_ballName);

@@ -24,10 +24,10 @@ namespace Lorvanor.Bowling
 			resetButton ();
 			// Any value besides 1 or 2, including unexpected ones, opens the hardest group.
 			int group = PlayerProfile.Instance.getLastGroupPlayed ();
-			if (group == 1) {
+			if (group == App.Constants.GroupEasy) {
 				m_easy.value = true;
 				OnEasyButton ();
-			} else if (group == 2) {
+			} else if (group == App.Constants.GroupHard) {
 				m_harder.value = true;
 				OnHarderButton ();
 			} else {

@@ -32,7 +32,7 @@ namespace Lorvanor.Bowling
 			}
 			if (null != m_generator)
 			{
-				createSectionGroup(1, 0, null);
+				createSectionGroup(App.Constants.GroupEasy, 0, null);
 			}
 			else
 			{
@@ -87,7 +87,7 @@ namespace Lorvanor.Bowling
 			int level = int.Parse(label.text);
 			if (m_generator != null)
 			{
-				createSectionGroup(1, level-1, null);
+				createSectionGroup(App.Constants.GroupEasy, level-1, null);
 			}
 			else 
 			{

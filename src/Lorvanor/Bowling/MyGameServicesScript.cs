@@ -95,7 +95,7 @@ namespace Lorvanor.Bowling
 			if (m_hasLoadTopPlayerScore)
 				return;
 			Debug.Log ("loadTopPlayerScores");
-			for (int i = 1; i <= 3; ++i) {
+			for (int i = 1; i <= App.Constants.MaxDifficultyGroup; ++i) {
 				int maxLevel = LevelManager.Instance.getNumberLevels (i);
 				for (int j = 1; j <= maxLevel; ++j) {
 					LoadTopPlayerScore (i, j);
@@ -126,7 +126,7 @@ namespace Lorvanor.Bowling
 		}
 		public void loadAllLocalScores()
 		{
-			for (int i = 1; i <= 3; ++i) {
+			for (int i = 1; i <= App.Constants.MaxDifficultyGroup; ++i) {
 				int maxLevel = LevelManager.Instance.getNumberLevels (i);
 				for (int j = 1; j <= maxLevel; ++j) {
 					LoadLocalUserScore (i, j);

@@ -54,7 +54,7 @@ namespace Lorvanor.Bowling
         public static event Action<string, int> UpDateInfoBallStyle;
         public int SelectedBallIdx { get; set; }
         int m_lastLevelPlayed = 1;
-        int m_lastGroupPlayed = 1;
+        int m_lastGroupPlayed = App.Constants.GroupEasy;
         /// <summary>
         /// Starts true so network features stay on until the first OnlineCheck result arrives.
         /// </summary>
@@ -67,7 +67,7 @@ namespace Lorvanor.Bowling
         {
             m_id = SystemInfo.deviceUniqueIdentifier;
             Debug.Log("device Id: " + m_id);
-            SelectedBallIdx = 0;
+            SelectedBallIdx = App.Constants.DefaultFreeBallStyle;
             Crosstales.OnlineCheck.OnlineCheck .OnOnlineCheckComplete += OnOnlineCheckComplete;
         }
         public void OnDisable()
@@ -84,7 +84,7 @@ namespace Lorvanor.Bowling
             loadBallStyles();
             loadNumberGamePlayed();
             m_lastLevelPlayed = PlayerPrefs.GetInt(Constants.LastLevelPlayed, 1);
-            m_lastGroupPlayed = PlayerPrefs.GetInt(Constants.LastGroupPlayed, 1);
+            m_lastGroupPlayed = PlayerPrefs.GetInt(Constants.LastGroupPlayed, App.Constants.GroupEasy);
 
             // On a first install the stored strings are absent, which LoadMusic and LoadSoundFX
             // read as off, so both are switched on here.
@@ -111,7 +111,7 @@ namespace Lorvanor.Bowling
         /// </summary>
         private void loadHighestScores()
         {
-            int totalGroup = 3;
+            int totalGroup = App.Constants.MaxDifficultyGroup;
             m_highestScores.Clear();
             for (int i = 1; i <= totalGroup; i++)
             {
@@ -191,7 +191,7 @@ namespace Lorvanor.Bowling
                 if (numLeft < 0)
                 {
                     numLeft = 0;
-                    BallManager.Instance.setCurrentBallIdx(0);
+                    BallManager.Instance.setCurrentBallIdx(App.Constants.DefaultFreeBallStyle);
                 }
                 m_ballStyles[key] = numLeft;
             }

@@ -29,7 +29,7 @@ namespace Lorvanor.Bowling
 			// Selected
 			if (numBall == 0)
 			{
-				m_ballSelections[0].setSelected(true);
+				m_ballSelections[App.Constants.DefaultFreeBallStyle].setSelected(true);
 			}
 		}
 

@@ -10,7 +10,7 @@ namespace Lorvanor.Bowling
 		 */
 		public static float getTopAdjustGUI() {
 
-			int defaultHeight = 1200;
+			int defaultHeight = App.Constants.GUIFixedHeight;
 			// The safe area's origin is bottom left, so the top inset is the gap above its yMax.
 			float topInsert = Screen.height - Screen.safeArea.yMax;
 			// Scales a pixel inset to a 1200-unit GUI height: 132 pixels on a 2400-pixel screen
@@ -20,7 +20,7 @@ namespace Lorvanor.Bowling
 		}
 
 		public static float getBottomAdjustGUI() {
-			int defaultHeight = 1200;
+			int defaultHeight = App.Constants.GUIFixedHeight;
 			// The gap below safeArea.y, scaled the same way.
 			float bottomInsert = Screen.safeArea.y;
 			float bottomAdjust = bottomInsert * defaultHeight / Screen.height; 
