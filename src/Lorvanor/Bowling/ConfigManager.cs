@@ -52,10 +52,9 @@ namespace Lorvanor.Bowling {
 
 
 		/// <summary>
-		/// Hides the base Instance with a typed cast; the cast throws if mInstance holds another
-		/// SingletonPerfect type.
+		/// The base singleton's mInstance, cast to this type.
 		/// </summary>
-		public static new ConfigManager Instance
+		public static ConfigManager Instance
 		{
 			get { return (ConfigManager)mInstance;  }
 			set { mInstance = value;  }

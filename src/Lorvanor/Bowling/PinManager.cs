@@ -39,7 +39,7 @@ namespace Lorvanor.Bowling
 	    /// Reads the shared instance through SingletonPerfect, which finds or creates one on first
 	    /// access.
 	    /// </summary>
-	    public static new PinManager Instance
+	    public static PinManager Instance
 		{
 			get { return PinManager.mInstance as PinManager; }
 			set { PinManager.mInstance = value; }
