@@ -40,8 +40,8 @@ namespace Lorvanor.Bowling{
 			if (group != m_group) {
 				return;
 			}
-			OneLevelScript[] temp = m_table.GetComponentsInChildren<OneLevelScript> ();
-			foreach (OneLevelScript oneScript in temp) {
+			OneLevelScript[] items = m_table.GetComponentsInChildren<OneLevelScript> ();
+			foreach (OneLevelScript oneScript in items) {
 				oneScript.updateScore (group, level, score);
 			}
 

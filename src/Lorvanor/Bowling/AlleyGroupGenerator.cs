@@ -1136,21 +1136,21 @@ namespace Lorvanor.Bowling {
 
         private string getRandomPinColor()
         {
-            int nPinCountNum = m_pinMats.Length;
+            int nPinMatCount = m_pinMats.Length;
             // Random.Range with int arguments excludes the upper bound. With the eleven entries of
             // m_pinMats this yields 0..10, always a valid index.
-            int nColorIndex = Random.Range(0, nPinCountNum);
+            int nColorIndex = Random.Range(0, nPinMatCount);
             return m_pinMats[nColorIndex];
         }
 
         /// <summary>
         /// Builds one level: a group instance from sectionGroupPrefab, then one section per
-        /// SectionDef laid end to end along negative z. Here group is the 0-based level index into
-        /// sectionGroups, not a tier number.
+        /// SectionDef laid end to end along negative z. levelIdx is the 0-based index into
+        /// sectionGroups.
         /// </summary>
-        private AlleySectionGroup CreateOneSectionGroupDef(SectionGroupDef[] sectionGroups, int group, Transform topLevelObj, Transform sectionGroupPrefab, Transform alleySectionPrefab, bool hideObjects)
+        private AlleySectionGroup CreateOneSectionGroupDef(SectionGroupDef[] sectionGroups, int levelIdx, Transform topLevelObj, Transform sectionGroupPrefab, Transform alleySectionPrefab, bool hideObjects)
         {
-            string sgName = (group + 1).ToString() + "_" + Constants.AlleyGroupPrefix + "_" + sectionGroups[group].name;
+            string sgName = (levelIdx + 1).ToString() + "_" + Constants.AlleyGroupPrefix + "_" + sectionGroups[levelIdx].name;
             Transform alleySectionGroup = Object.Instantiate<Transform>(sectionGroupPrefab);
             // A null topLevelObj leaves the group at the scene root.
             if (null != topLevelObj)
@@ -1158,7 +1158,7 @@ namespace Lorvanor.Bowling {
                 alleySectionGroup.SetParent(topLevelObj);
             }
 
-            SectionGroupDef sgDef = sectionGroups[group];
+            SectionGroupDef sgDef = sectionGroups[levelIdx];
             // Running z offset for the next section. It starts at 0 and decreases by each alley's
             // length. For example, lengths 20, 15 and 18 put sections at z 0, -20 and -35.
             Vector3 sectionGroupPos = new Vector3(0.0f, 0.0f, 0.0f);

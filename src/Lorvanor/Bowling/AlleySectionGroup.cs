@@ -39,10 +39,10 @@ namespace Lorvanor.Bowling
 
             if (null == ingameMenu)
             {
-                GameObject runObjectMoving = GameObject.FindGameObjectWithTag("InGameMenu");
-                if (null != runObjectMoving)
+                GameObject menu = GameObject.FindGameObjectWithTag("InGameMenu");
+                if (null != menu)
                 {
-                    ingameMenu = runObjectMoving.GetComponent<InGameMenu>();
+                    ingameMenu = menu.GetComponent<InGameMenu>();
                 }
             }
 

@@ -58,8 +58,8 @@ namespace Lorvanor.Bowling
 	
 		public void createSectionGroup(int group, int i, Transform parent) 
 		{
-			bool changeCamOnStart = true;
-			AlleySectionGroup ag = m_generator.CreateSectionGroup(group, i, null, changeCamOnStart);
+			bool hideObjects = true;
+			AlleySectionGroup ag = m_generator.CreateSectionGroup(group, i, null, hideObjects);
 
 			if (ag != null)
 			{

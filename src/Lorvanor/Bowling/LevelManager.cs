@@ -72,9 +72,9 @@ namespace Lorvanor.Bowling
         /// </summary>
         public void createLevel(int group, int level)
         {
-            bool adjustStartBaseAfterGen = true;
+            bool hideObjects = true;
             AlleySectionGroup alleySectionGroup = m_groupGenerator.CreateSectionGroup(group, level - 1,
-                null, adjustStartBaseAfterGen);
+                null, hideObjects);
 
             if(alleySectionGroup != null)
             {

@@ -150,10 +150,10 @@ namespace Lorvanor.Bowling
       for (int i = 0; i < MAXPINS; ++i)
       {
         string strPin = Constants.PrefixPinName + (i + 1);
-        Transform tmp = transform.Find(strPin);
-        if (tmp)
+        Transform pin = transform.Find(strPin);
+        if (pin)
         {
-          tmp.gameObject.SetActive(false);
+          pin.gameObject.SetActive(false);
         }
       }
       CountPin = MAXPINS;

@@ -109,8 +109,8 @@ namespace Lorvanor.Bowling
         }
         void LoadMusic()
         {
-            string temp = PlayerPrefs.GetString("Music");
-            if (temp == "true")
+            string stored = PlayerPrefs.GetString("Music");
+            if (stored == "true")
             {
                 m_musicOn = true;
             }
@@ -138,8 +138,8 @@ namespace Lorvanor.Bowling
         /// </summary>
         void LoadSoundFX()
         {
-            string temp = PlayerPrefs.GetString("SoundFX");
-            if (temp == "true")
+            string stored = PlayerPrefs.GetString("SoundFX");
+            if (stored == "true")
             {
                 m_soundOn = true;
             }

@@ -12,18 +12,18 @@ namespace Lorvanor.Bowling
 
 			int defaultHeight = App.Constants.GUIFixedHeight;
 			// The safe area's origin is bottom left, so the top inset is the gap above its yMax.
-			float topInsert = Screen.height - Screen.safeArea.yMax;
+			float topInset = Screen.height - Screen.safeArea.yMax;
 			// Scales a pixel inset to a 1200-unit GUI height: 132 pixels on a 2400-pixel screen
 			// gives 66.
-			float topAdjust = topInsert * defaultHeight / Screen.height;
+			float topAdjust = topInset * defaultHeight / Screen.height;
 			return topAdjust;
 		}
 
 		public static float getBottomAdjustGUI() {
 			int defaultHeight = App.Constants.GUIFixedHeight;
 			// The gap below safeArea.y, scaled the same way.
-			float bottomInsert = Screen.safeArea.y;
-			float bottomAdjust = bottomInsert * defaultHeight / Screen.height; 
+			float bottomInset = Screen.safeArea.y;
+			float bottomAdjust = bottomInset * defaultHeight / Screen.height; 
 			return bottomAdjust;
 		}
 	}
