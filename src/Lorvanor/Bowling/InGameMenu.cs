@@ -276,7 +276,7 @@ namespace Lorvanor.Bowling{
    /// </summary>
    public void gameReady(bool flg)
     {
-		m_commonMenu.GetComponent<CommonMenu>().hideAllPopups();
+		m_commonMenu.hideAllPopups();
 
 		HideAll();
 		Resume();
